@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ObjectiveDialogScript : MonoBehaviour
+{
+	public bool isGameStarted;
+}

@@ -8,7 +8,7 @@ public class GaldelorBhaiKiFarmaish : MonoBehaviour
 	int currentLevel;
 	public int Timer;
 	float targetTime;
-	private float startTime;
+	private float timeLeft;
 	public GameObject Gameover;
 	public GameObject GameComplete;
 	public GameObject endposition;
@@ -18,7 +18,7 @@ public class GaldelorBhaiKiFarmaish : MonoBehaviour
             Time.timeScale = 1.0f;
             currentLevel = PlayerPrefs.GetInt("CurrentLeve1");
             targetTime = Timer;
-            startTime = targetTime;
+            timeLeft = targetTime;
             GameComplete.SetActive(false);
             Gameover.SetActive(false);
             endposition.SetActive(false);
@@ -28,9 +28,9 @@ public class GaldelorBhaiKiFarmaish : MonoBehaviour
     {
         GameObject parkingPostion = GameObject.Find("ParkingPosition");
 
-        if (startTime >= 0 && FindObjectOfType<ObjectiveDialogScript>().isGameStarted == true)
+        if (timeLeft >= 0 && FindObjectOfType<ObjectiveDialogScript>().isGameStarted == true)
         {
-            startTime -= Time.deltaTime;
+            timeLeft -= Time.deltaTime;
 
             // The finish marker appears once "ParkingPosition" can no longer be found.
             if (parkingPostion==null&&!endposition.activeInHierarchy) {
@@ -48,7 +48,7 @@ public class GaldelorBhaiKiFarmaish : MonoBehaviour
         {
             ShowGameOver();
         }
-        TimeText.text = ToMinutesSeconds((int)startTime);
+        TimeText.text = ToMinutesSeconds((int)timeLeft);
     }
 	string ToMinutesSeconds(int noOfSeconds)
 	{

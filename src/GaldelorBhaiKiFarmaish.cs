@@ -26,14 +26,14 @@ public class GaldelorBhaiKiFarmaish : MonoBehaviour
 
     void Update()
     {
-        GameObject parkingPostion = GameObject.Find("ParkingPosition");
+        GameObject parkingPosition = GameObject.Find("ParkingPosition");
 
         if (timeLeft >= 0 && FindObjectOfType<ObjectiveDialogScript>().isGameStarted == true)
         {
             timeLeft -= Time.deltaTime;
 
             // The finish marker appears once "ParkingPosition" can no longer be found.
-            if (parkingPostion==null&&!endposition.activeInHierarchy) {
+            if (parkingPosition==null&&!endposition.activeInHierarchy) {
                 endposition.SetActive(true);
             }
         }
@@ -71,16 +71,16 @@ public class GaldelorBhaiKiFarmaish : MonoBehaviour
 	{
 		AdMediator.showInterstitial();
 		
-		int TotalLeves=PlayerPrefs.GetInt("totalLevels",1);
-		int curremntLeve = PlayerPrefs.GetInt ("CurrentLeve1");
-		curremntLeve++;
-		print ("curremnt Level : "+curremntLeve+" Total LEvels : "+TotalLeves);
+		int totalLevels=PlayerPrefs.GetInt("totalLevels",1);
+		int nextLevel = PlayerPrefs.GetInt ("CurrentLeve1");
+		nextLevel++;
+		print ("curremnt Level : "+nextLevel+" Total LEvels : "+totalLevels);
 		// Unlocks a level only when the stored level plus one equals the unlocked count, capped at
 		// ten; e.g. CurrentLeve1 2 with totalLevels 3 raises it to 4.
-		if (curremntLeve == TotalLeves && TotalLeves!=10) {
+		if (nextLevel == totalLevels && totalLevels!=10) {
 
-			TotalLeves++;
-			PlayerPrefs.SetInt("totalLevels", TotalLeves);
+			totalLevels++;
+			PlayerPrefs.SetInt("totalLevels", totalLevels);
 		}
 		GameObject.Find ("GPSound").audio.Stop ();
 		GameObject.Find ("levelwinsound").audio.Play ();
